@@ -1,0 +1,21 @@
+namespace SimpleReport.Version2
+{
+    public enum Month
+    {
+        /// <summary>
+        /// Numbers match Row.Month, 1 for January through 12 for December.
+        /// </summary>
+        January = 1,
+        February = 2,
+        March = 3,
+        April = 4,
+        May = 5,
+        June = 6,
+        July = 7,
+        August = 8,
+        September = 9,
+        October = 10,
+        November = 11,
+        December = 12
+    }
+}
