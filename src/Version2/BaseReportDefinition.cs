@@ -10,13 +10,13 @@ namespace SimpleReport.Version2
         /// Grouping key for all reports. Company by default, and a subclass overrides it to group
         /// by another field.
         /// </summary>
-        public virtual Func<Row, string> Aggregate => reportItem => reportItem.CompanyName;
+        public virtual Func<Row, string> Aggregate => row => row.CompanyName;
 
         protected IEnumerable<IGrouping<string, Row>> GetReportBaseConditions(IList<Row> dataForReport, Month month)
         {
             // Rows of other months are dropped before grouping, so a month with no rows gives an
             // empty group set.
-            return dataForReport.Where(reportItem => reportItem.Month == (int)month).GroupBy(Aggregate);
+            return dataForReport.Where(row => row.Month == (int)month).GroupBy(Aggregate);
         }
 
         protected string GetPriceAsString(decimal price)

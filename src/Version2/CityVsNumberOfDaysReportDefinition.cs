@@ -13,7 +13,7 @@ namespace SimpleReport.Version2
         /// <summary>
         /// Override replaces the company key from the base class.
         /// </summary>
-        public override System.Func<Row, string> Aggregate => reportItem => reportItem.City;
+        public override System.Func<Row, string> Aggregate => row => row.City;
 
         public IList<ReportItem> GetReportItems(IList<Row> dataForReport, Month month)
         {
